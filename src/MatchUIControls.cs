@@ -1,6 +1,5 @@
 using System.CodeDom;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
 using UnityEngine.UI;
 
 public class MatchUIControls : MonoBehaviour
