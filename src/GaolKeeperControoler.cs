@@ -32,7 +32,7 @@ public class GaolKeeperControoler : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        if (chances <= 0)
+        if (chances <= 0 && !WInPanel.activeSelf)   // the round ends once: not again while the win panel shows
         {
             OverGame = true;                     //when you lost you use this
         }

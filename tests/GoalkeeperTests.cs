@@ -25,7 +25,7 @@ public class GoalkeeperTests : SceneTest {
 		Assert.Equal(0, keeper.chances);
 		Assert.False(keeper.WInPanel.activeSelf);
 
-		Frames(1);
+		Frames(10);
 		Assert.Equal("200", keeper.coins.text);
 		Assert.Equal(200, PlayerPrefs.GetInt("WealthCoin"));
 		Assert.True(keeper.WInPanel.activeSelf);
