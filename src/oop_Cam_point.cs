@@ -27,7 +27,6 @@ public class oop_Cam_point : MonoBehaviour {
 
 
 	void deactive(){
-		Goal_Script.once_oop_Cam = true;
 		OP_effect2.SetActive (false);
 		OP_effect.SetActive (false);
 		return_bool = true;

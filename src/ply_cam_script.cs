@@ -24,9 +24,6 @@ public class ply_cam_script : MonoBehaviour {
 
 
 	void deactive(){
-		// Raising this flag makes the next Update start the same cycle again, so it repeats every
-		// nine seconds.
-		Goal_Script.once_ply_Cam = true;
 		ply_effect.SetActive (false);
 		ply_effect2.SetActive (false);
 		return_bool = true;
