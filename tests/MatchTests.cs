@@ -178,7 +178,7 @@ public class MatchTests : SceneTest {
 		Frames(1);
 		Assert.False(sprint.sprint_bool);
 		// The button's inset is (832, -50.4) to (921.6, 0) on 1280 x 720, moved up by 72.
-		Engine.Touch(new Vector2(850, 40));
+		Engine.Touch(new Vector2(915, 40));
 		Frames(1);
 		Assert.True(sprint.sprint_bool);
 		Engine.Touch();
