@@ -18,6 +18,7 @@ public class switchbutton : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		tapCount = Input.touchCount;
+		bool pressed = false;
 			
 			for (int i = 0; i < tapCount; i++) {
 				
@@ -25,8 +26,8 @@ public class switchbutton : MonoBehaviour {
 				
 				if(switch_ply.HitTest(touch.position))
 				{
-				// The flag stays false while the button is held and is rearmed only when a touch
-				// lands outside the button.
+				// The flag stays false while the button is held and is rearmed once no touch is on it.
+				pressed = true;
 				if(switch_once_bool)
 				{
 
@@ -50,11 +51,11 @@ public class switchbutton : MonoBehaviour {
 						switch_once_bool = false;
 				}
 				}
-				else
-				{
-					switch_once_bool = true;
-				}
 			
 			}
+		if (!pressed)
+		{
+			switch_once_bool = true;
+		}
 	}
 }

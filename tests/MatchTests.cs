@@ -164,6 +164,16 @@ public class MatchTests : SceneTest {
 		Engine.Touch(new Vector2(50, 50));
 		Frames(2);
 		Assert.Equal((false, true), (new_check_switch.check9_bool, new_check_switch.check0_bool));
+		// A second touch outside does not rearm a held button; lifting every finger does.
+		Checks(9, 8, 7, 6, 5, 4, 3, 2, 1, 0.5f);
+		Engine.Touch(new Vector2(50, 50), new Vector2(500, 50));
+		Frames(2);
+		Assert.True(new_check_switch.check0_bool);
+		Engine.Touch();
+		Frames(1);
+		Engine.Touch(new Vector2(50, 50));
+		Frames(2);
+		Assert.True(new_check_switch.check9_bool);
 	}
 
 	[Fact]
