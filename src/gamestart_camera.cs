@@ -178,9 +178,7 @@ public class gamestart_camera : MonoBehaviour {
 		if (other.gameObject.name == "1st") {
 			GetComponent<AudioSource>().Play( 500 );
 			GetComponent<AudioSource>().PlayOneShot ( blast_sound);
-			// The X and Z arguments use quaternion components and not Euler angles, so the actual
-			// turn is not exactly the written number of degrees.
-			gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y - 25), gameObject.transform.rotation.z);
+			gameObject.transform.Rotate(0, -25, 0);
 			blast1.SetActive (true);
 			collide_bool = true;
 			Invoke ("enable_it", 2);
@@ -190,7 +188,7 @@ public class gamestart_camera : MonoBehaviour {
 		else if (other.gameObject.name == "2nd") {
 			GetComponent<AudioSource>().Play( 500 );
 			GetComponent<AudioSource>().PlayOneShot ( blast_sound);
-			gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y - 40), gameObject.transform.rotation.z);
+			gameObject.transform.Rotate(0, -40, 0);
 			blast2.SetActive (true);
 			collide_bool = true;
 			Invoke ("enable_it", 1);
@@ -200,7 +198,7 @@ public class gamestart_camera : MonoBehaviour {
 		else if (other.gameObject.name == "3rd") {
 			GetComponent<AudioSource>().Play( 500 );
 			GetComponent<AudioSource>().PlayOneShot ( blast_sound);
-			gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y - 140), gameObject.transform.rotation.z);
+			gameObject.transform.Rotate(0, -140, 0);
 			blast3.SetActive (true);
 			collide_bool = true;
 			Invoke ("enable_it", 1);
@@ -211,7 +209,7 @@ public class gamestart_camera : MonoBehaviour {
 			GetComponent<AudioSource>().Play( 500 );
 			GetComponent<AudioSource>().PlayOneShot ( blast_sound);
 			blast4.SetActive (true);
-			gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y - 35), gameObject.transform.rotation.z);
+			gameObject.transform.Rotate(0, -35, 0);
 			Invoke ("enable_it", 1);
 			collide_bool = true;
 			assign_path = cam_target5;
@@ -224,7 +222,7 @@ public class gamestart_camera : MonoBehaviour {
 			GetComponent<AudioSource>().Play( 5000000 );
 			GetComponent<AudioSource>().PlayOneShot ( high_arina);
 			last_point_bool = true;
-			gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y + 140), gameObject.transform.rotation.z);
+			gameObject.transform.Rotate(0, 140, 0);
 			// No enable_it is scheduled here, so collide_bool stays true and waypoint movement
 			// stops for good.
 			Invoke ("last_path", 15);
@@ -244,7 +242,7 @@ public class gamestart_camera : MonoBehaviour {
 	void last_path()
 	{
 		GetComponent<AudioSource> ().PlayOneShot (high_arina);
-		gameObject.transform.Rotate(gameObject.transform.rotation.x, (gameObject.transform.rotation.y + 80), gameObject.transform.rotation.z);
+		gameObject.transform.Rotate(0, 80, 0);
 		// Moves past the range handled by the waypoint branches, so only the last-path move acts
 		// from now on.
 		i = 6;

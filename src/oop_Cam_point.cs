@@ -21,8 +21,8 @@ public class oop_Cam_point : MonoBehaviour {
 		// The second effect turns on one second after the first and both turn off at nine seconds.
 		Invoke ("active", 1f);
 		return_bool = false;
-		// Setting this flag makes the first Update start the same cycle again.
-		Goal_Script.once_oop_Cam = true;
+		// Start runs the cycle itself, so a flag left raised must not start it again.
+		Goal_Script.once_oop_Cam = false;
 	}
 
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Works like oop_Cam_point but returns to return_point and does not set its own restart flag in
+/// Works like oop_Cam_point but returns to return_point and does not clear its own restart flag in
 /// Start.
 /// </summary>
 public class ply_cam_script : MonoBehaviour {
