@@ -1,4 +1,3 @@
-using System.CodeDom;
 using UnityEngine;
 using UnityEngine.UI;
 
