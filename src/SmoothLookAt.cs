@@ -30,7 +30,7 @@ public class SmoothLookAt : MonoBehaviour{
 			else
 			{	// Just lookat
 				// Turns the object's local -Z axis toward the target.
-				_myTransform.rotation =Quaternion.FromToRotation(-Vector3.forward, (new Vector3(target.position.x, target.position.y, target.position.z)- _myTransform.position).normalized);
+				_myTransform.rotation =Quaternion.FromToRotation(-Vector3.forward, (target.position - _myTransform.position).normalized);
 			}
 		}
 	}
