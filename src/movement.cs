@@ -12,7 +12,7 @@ public class movement : MonoBehaviour {
 	
 		
 		// Replays the run clip every 0.05 seconds, starting at once.
-		InvokeRepeating("aniimm", 000f, 0.05f);
+		InvokeRepeating("aniimm", 0f, 0.05f);
 	}
 	
 	// Update is called once per frame
